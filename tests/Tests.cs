@@ -16,12 +16,13 @@ namespace MyMachineDetails.Tests
             Nginx("");
             try
             {
-                var page = "";
-                for (var attempt = 1; page == ""; attempt++)
+                string page;
+                for (var attempt = 1; ; attempt++)
                 {
                     try
                     {
                         page = new WebClient().DownloadString("http://127.0.0.1:8080/");
+                        break;
                     }
                     catch (WebException) when (attempt < 30)
                     {
